@@ -62,6 +62,7 @@ public class BtnController : MonoBehaviour
     }
     public void btnExit()
     {
+        Application.Quit();
     }
     public void MusicValue(float value)
     {
