@@ -19,8 +19,8 @@ public class CarController : MonoBehaviour
     public AudioSource drift;
     public AudioSource engine;
 
-    public UnityEngine.UI.Text puanTxt;
-    public UnityEngine.UI.Text durumTxt;
+    public Text puanTxt;
+    public Text durumTxt;
     private BtnController btnController;
 
     private float rotasyonHizi = 0f;
